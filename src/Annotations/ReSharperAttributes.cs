@@ -181,6 +181,34 @@ namespace DirectoryToClipboard.Annotations
 		}
 	}
 
+	public sealed class UsedImplicitlyAttribute : Attribute
+	{
+		public UsedImplicitlyAttribute()
+		{
+		}
+	}
+
+	public sealed class MeansImplicitUseAttribute : Attribute
+	{
+		public MeansImplicitUseAttribute()
+		{
+		}
+	}
+
+	public class PathReferenceAttribute : Attribute
+	{
+		public PathReferenceAttribute()
+		{
+		}
+	}
+
+	public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+	{
+		public NotifyPropertyChangedInvocatorAttribute()
+		{
+		}
+	}
+
 	/// <summary>
 	/// Values are single bits so they combine. Default is 1 | 2 | 4 = 7, which leaves out
 	/// InstantiatedNoFixedConstructorSignature (8).

@@ -15,6 +15,7 @@ namespace DirectoryToClipboard
         private string _selectedPath = string.Empty;
 		private bool _includeHidden;
 		private bool _recursive;
+        private BackgroundWorker _latestWorker;
 
         public MainWindow()
         {
@@ -102,8 +103,9 @@ namespace DirectoryToClipboard
 
             // The options go in as values so the worker never reads fields or controls from its
             // own thread. Their order must match the indexes read in LoadDirectoryOnDoWork. Each
-            // call starts a new worker with no cancellation, so overlapping scans each replace the
-            // list when they finish.
+            // call starts a new worker with no cancellation; only the latest one fills the list, so
+            // an earlier scan that finishes last can't show results for settings no longer chosen.
+            _latestWorker = backgroundWorker;
             backgroundWorker.RunWorkerAsync(new object[] {prefix, _includeHidden, _recursive});
         }
 
@@ -120,24 +122,18 @@ namespace DirectoryToClipboard
             var includeHidden = (bool)args[1];
             var recursive = (bool)args[2];
 
-            try
-            {
-                var startingDir = new DirectoryInfo(prefix);
-				// GetFiles returns the whole array or throws. A missing folder or one unreadable
-				// subfolder therefore leaves the list empty.
-				var allFiles = startingDir.GetFiles("*",	recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
+            var startingDir = new DirectoryInfo(prefix);
+			// GetFiles returns the whole array or throws. A missing folder or one unreadable
+			// subfolder therefore fails the scan, and LoadDirectoryOnRunWorkerCompleted shows why.
+			var allFiles = startingDir.GetFiles("*",	recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
 
-				// Files start ticked, so Copy with no changes takes every listed file.
-				foreach (var fileInfo in allFiles)
-                {
-                    // Only show hidden files if the user explicitly checks the Show Hidden Files check box;
-                    // otherwise, all hidden files are ignored
-                    if (((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden) || includeHidden)
-                        entries.AddLast(new DirectoryEntry { EntryName = fileInfo.FullName.Replace(prefix, ""), IsSelected = true});
-                }
-            }
-            catch
+			// Files start ticked, so Copy with no changes takes every listed file.
+			foreach (var fileInfo in allFiles)
             {
+                // Only show hidden files if the user explicitly checks the Show Hidden Files check box;
+                // otherwise, all hidden files are ignored
+                if (((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden) || includeHidden)
+                    entries.AddLast(new DirectoryEntry { EntryName = fileInfo.FullName.Replace(prefix, ""), IsSelected = true});
             }
 
             doWorkEventArgs.Result = entries;
@@ -146,9 +142,13 @@ namespace DirectoryToClipboard
         private void LoadDirectoryOnRunWorkerCompleted(object sender,
             RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
+            if (sender != _latestWorker)
+                return;
+
             _entries.Clear();
 
-            var result = (IEnumerable<DirectoryEntry>) runWorkerCompletedEventArgs.Result;
+            // A scan that threw has no Result, so the list is left empty.
+            var result = runWorkerCompletedEventArgs.Error != null ? new DirectoryEntry[0] : (IEnumerable<DirectoryEntry>) runWorkerCompletedEventArgs.Result;
             // ReSharper disable once LoopCanBeConvertedToQuery
             foreach (var currentResult in result)
                 _entries.Add(currentResult);
@@ -156,6 +156,9 @@ namespace DirectoryToClipboard
             // Update UI, scanning complete
             DirectoryContents.Visibility = Visibility.Visible;
             ProcessingDirectory.Visibility = Visibility.Hidden;
+
+            if (runWorkerCompletedEventArgs.Error != null)
+                MessageBox.Show(runWorkerCompletedEventArgs.Error.Message, "Unable to List Folder", MessageBoxButton.OK, MessageBoxImage.Hand);
         }
 
         /// <summary>
